@@ -83,9 +83,9 @@ namespace BelneLia.Ethylene.Furnace.Properties
             get { return ResourceManager.GetString("MessageType_Fatal", resourceCulture); }
         }
 
-        internal static string MessageType_Info
+        internal static string MessageType_Information
         {
-            get { return ResourceManager.GetString("MessageType_Info", resourceCulture); }
+            get { return ResourceManager.GetString("MessageType_Information", resourceCulture); }
         }
 
         internal static string MessageType_Start
