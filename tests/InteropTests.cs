@@ -29,16 +29,6 @@ namespace BelneLia.Ethylene.Tests
             }
         }
 
-        private static RFurnaceInputStream NewInputStream()
-        {
-            return new RFurnaceInputStream { Compositions = new double[FurnaceInterfaceLimits.CompositionLimit] };
-        }
-
-        private static RFurnaceOutput NewFurnaceOutput()
-        {
-            return new RFurnaceOutput { Compositions = new double[FurnaceInterfaceLimits.CompositionLimit] };
-        }
-
         [Fact]
         public void BankInputAndOutputCrossTheBoundaryIntact()
         {
@@ -48,7 +38,8 @@ namespace BelneLia.Ethylene.Tests
                 NumberFurnaces = 1,
                 NumberInputStreams = 1,
                 IsLpEnabled = true,
-                InputStreams = Array.ConvertAll(new int[FurnaceInterfaceLimits.StreamLimit], _ => NewInputStream()),
+                InputStreams = Array.ConvertAll(new int[FurnaceInterfaceLimits.StreamLimit],
+                    _ => new RFurnaceInputStream { Compositions = new double[FurnaceInterfaceLimits.CompositionLimit] }),
                 Furnaces = new RFurnaceInput[FurnaceInterfaceLimits.FurnaceLimit],
                 CurrentSimulationTime = 46000.5
             };
@@ -84,7 +75,8 @@ namespace BelneLia.Ethylene.Tests
                 NumberFurnaces = 1,
                 NumberCompositions = 2,
                 InputStreamMassFlowRate = new double[FurnaceInterfaceLimits.StreamLimit],
-                Furnaces = Array.ConvertAll(new int[FurnaceInterfaceLimits.FurnaceLimit], _ => NewFurnaceOutput()),
+                Furnaces = Array.ConvertAll(new int[FurnaceInterfaceLimits.FurnaceLimit],
+                    _ => new RFurnaceOutput { Compositions = new double[FurnaceInterfaceLimits.CompositionLimit] }),
                 LumpedCompositionNames = new string[FurnaceInterfaceLimits.CompositionLimit],
                 TotalLumpedCompositions = new double[FurnaceInterfaceLimits.CompositionLimit],
                 TotalLumpedMolecularWeights = new double[FurnaceInterfaceLimits.CompositionLimit],
