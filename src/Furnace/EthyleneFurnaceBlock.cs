@@ -553,9 +553,7 @@ namespace BelneLia.Ethylene.Furnace
 
         public int NumberCompositions;
 
-        [MarshalAs(UnmanagedType.ByValArray,
-            SizeConst = FurnaceInterfaceLimits.StreamLimit,
-            ArraySubType = UnmanagedType.BStr)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = FurnaceInterfaceLimits.StreamLimit)]
         public double[] InputStreamMassFlowRate;
 
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = FurnaceInterfaceLimits.FurnaceLimit)]
