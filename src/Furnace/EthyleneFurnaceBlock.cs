@@ -23,8 +23,7 @@ namespace BelneLia.Ethylene.Furnace
         public const int HeaderLimit = 20;
 
         /// <summary>
-        /// This must stay equal to EthylenePlantInterfaceLimits.CompositionLimit and to the literal
-        /// 128 used in RComponentLumping.
+        /// This must stay equal to EthylenePlantInterfaceLimits.CompositionLimit.
         /// </summary>
         public const int
             CompositionLimit = 128; // Increase this number as necessary to suit the maximum number of lumps.
@@ -53,16 +52,13 @@ namespace BelneLia.Ethylene.Furnace
 
         public DateTime TimeStamp;
 
-        /// <summary>
-        /// The size is the literal 128, not CompositionLimit. Change both together.
-        /// </summary>
         [MarshalAs(UnmanagedType.ByValArray,
-            SizeConst = 128,
+            SizeConst = FurnaceInterfaceLimits.CompositionLimit,
             ArraySubType = UnmanagedType.BStr)]
         public string[] Names;
 
         [MarshalAs(UnmanagedType.ByValArray,
-            SizeConst = 128,
+            SizeConst = FurnaceInterfaceLimits.CompositionLimit,
             ArraySubType = UnmanagedType.BStr)]
         public string[] Descriptions;
     }
